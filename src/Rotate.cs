@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class Rotate : MonoBehaviour
+{
+    Vector3 angle;
+    public myEnum _myAxis;
+
+    public enum myEnum
+    {
+        x,
+        y,
+        z
+    }
+
+    public float speed = 100f;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        angle = transform.localEulerAngles;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Speed is in degrees per second about the local axis. At 100, one full turn takes 3.6s.
+        if (_myAxis == myEnum.x)
+        {
+            transform.Rotate(Vector3.right * speed * Time.deltaTime);
+        } else  if (_myAxis == myEnum.y)
+        {
+            transform.Rotate(Vector3.up * speed * Time.deltaTime);
+        }
+        else if (_myAxis == myEnum.z)
+        {
+            transform.Rotate(Vector3.forward * speed * Time.deltaTime);
+        }
+    }
+}
