@@ -120,11 +120,11 @@ public class BallSelectionManagerScript : MonoBehaviour {
     public void CheckBallLocks()
     {
         // Rereads the unlock string because a purchase may have changed it outside this class. The
-        // buttons switch to Play if any char is '1', not only the shown ball's.
+        // buttons switch to Play only when the shown ball's char is '1'.
         TempBall = PlayerPrefs.GetString(StaticVariables.TotalUnlocked_Balls).ToCharArray();
         for (int i = 0; i < TempBall.Length; i++)
         {
-            if (TempBall[i] == '1')
+            if (TempBall[i] == '1' && i == PlayerNumber - 1)
             {
                 NextToGamePlay_Btn.gameObject.SetActive(true);
                 Btn_3Video.gameObject.SetActive(false);
@@ -235,11 +235,11 @@ public class BallSelectionManagerScript : MonoBehaviour {
         {
             // Coins are read from PlayerPrefs "CoinsHave". With too few, the shop opens flagged as
             // coming from ball select.
-            if (BallCost[PlayerNumber - 1] <= PlayerPrefs.GetInt("CoinsHave"))
+            if (BallCost[PlayerNumber - 2] <= PlayerPrefs.GetInt("CoinsHave"))
             {
                 // Coins are deducted before the unlock is saved. Both are stored through
                 // PlayerPrefs.
-                PlayerPrefs.SetInt("CoinsHave", PlayerPrefs.GetInt("CoinsHave") - BallCost[PlayerNumber - 1]);
+                PlayerPrefs.SetInt("CoinsHave", PlayerPrefs.GetInt("CoinsHave") - BallCost[PlayerNumber - 2]);
                 TempBall[PlayerNumber - 1] = '1';
                 PlayerPrefs.SetString(StaticVariables.TotalUnlocked_Balls, new string(TempBall));
                 CheckBallCount(PlayerNumber);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class FanRotateTrigScript : MonoBehaviour
 {
-    public RotateObject myRotate;
+    public Rotate myRotate;
     // Start is called before the first frame update
     void Start()
     {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class RotateBox_Trig : MonoBehaviour
 {
-    public RotateObject myRotate;
+    public Rotate myRotate;
     // Start is called before the first frame update
     void Start()
     {
