@@ -47,10 +47,11 @@ public abstract class GameTest
         Load("BallGame_Iron");
     }
 
-    /// <summary>A script on a new object, its object fields filled as a scene would (arrays with four).</summary>
+    /// <summary>A script on a new object with a collider, its object fields filled as a scene would (arrays with four).</summary>
     protected static T Make<T>() where T : MonoBehaviour, new()
     {
         T script = new GameObject(typeof(T).Name).AddComponent<T>();
+        script.gameObject.AddComponent<BoxCollider>();
         foreach (FieldInfo f in typeof(T).GetFields())
             if (f.FieldType == typeof(GameObject)) f.SetValue(script, Part(script, f.Name));
             else if (f.FieldType == typeof(GameObject[]))
