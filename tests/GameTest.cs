@@ -94,5 +94,17 @@ public abstract class GameTest
         Assert.Empty(targets.Except(moved).Select(o => o.name));
     }
 
+    /// <summary>Steps for up to the seconds given; fails unless the value comes to each point in turn.</summary>
+    protected static void AssertVisits(float seconds, Func<Vector3> read, params Vector3[] points)
+    {
+        int reached = 0;
+        for (float t = 0; t < seconds && reached < points.Length; t += 0.02f)
+        {
+            Engine.Step();
+            if (Vector3.Distance(read(), points[reached]) < 0.01f) reached++;
+        }
+        Assert.Equal(points.Length, reached);
+    }
+
     protected static float Near(float value) => MathF.Round(value, 2);
 }
