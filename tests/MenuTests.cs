@@ -133,7 +133,6 @@ public class MenuTests : GameTest
         Load("MainMenu");
         Assert.Equal(new[] { 3, 5, 7, 10 }, Balls.Text_UpgradeVideoCount.Select(t => int.Parse(t.text.Split(' ')[1])));
         ToBall(2);
-        Buttons.Btn_Sound();
         Balls.WatchRewardedVideo(2);
         Balls.WatchRewardedVideo(2);
         Assert.StartsWith("Watch 1 Videos", Balls.Text_UpgradeVideoCount[0].text);
