@@ -76,16 +76,22 @@ namespace UnityEngine
         /// <summary>Destroys every object and forgets invokes, coroutines, pending loads and time.</summary>
         public static void Reset()
         {
-            foreach (GameObject o in Objects.ToArray()) o.Kill();
-            Invokes.Clear();
-            Routines.Clear();
-            Doomed.Clear();
-            PendingScene = null;
+            ClearScene();
             ActiveScene = "";
             Now = 0;
             Frame = 0;
             Time.deltaTime = 0;
             Time.timeScale = 1;
+        }
+
+        /// <summary>Destroys every object and forgets its invokes, coroutines and the pending load.</summary>
+        static void ClearScene()
+        {
+            foreach (GameObject o in Objects.ToArray()) o.Kill();
+            Invokes.Clear();
+            Routines.Clear();
+            Doomed.Clear();
+            PendingScene = null;
         }
 
         static List<MonoBehaviour> Scripts() => Objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
@@ -107,11 +113,7 @@ namespace UnityEngine
         static void LoadPendingScene()
         {
             string name = PendingScene;
-            foreach (GameObject o in Objects.ToArray()) o.Kill();
-            Invokes.Clear();
-            Routines.Clear();
-            Doomed.Clear();
-            PendingScene = null;
+            ClearScene();
             ActiveScene = name;
             Loading = true;
             try { SceneLoader?.Invoke(name); }
