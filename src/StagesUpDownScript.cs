@@ -20,11 +20,11 @@ public class StagesUpDownScript : MonoBehaviour {
     void AfterStat1()
     {
         iTween.MoveTo(Steps[0], iTween.Hash("y", Up_Val, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "AfterStat2", "oncompletetarget", gameObject));
-        iTween.MoveTo(Steps[1], iTween.Hash("y", Up_Val, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "AfterStat2", "oncompletetarget", gameObject));
+        iTween.MoveTo(Steps[1], iTween.Hash("y", Up_Val, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
     }
     void AfterStat2()
     {
         iTween.MoveTo(Steps[0], iTween.Hash("y", Down_Val, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "AfterStat1", "oncompletetarget", gameObject));
-        iTween.MoveTo(Steps[1], iTween.Hash("y", Up_Val, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "AfterStat2", "oncompletetarget", gameObject));
+        iTween.MoveTo(Steps[1], iTween.Hash("y", Up_Val, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
     }
 }

@@ -114,8 +114,15 @@ public class iTween : MonoBehaviour
             (args["oncompletetarget"] as GameObject ?? gameObject).SendMessage(method);
     }
 
-    /// <summary>The turn from one angle to another the short way round, in -180..180.</summary>
-    static float Shortest(float degrees) => ((degrees % 360f) + 540f) % 360f - 180f;
+    /// <summary>
+    /// The turn from one angle to another the short way round, in -180..180; an exact half turn
+    /// goes the way the numbers run.
+    /// </summary>
+    static float Shortest(float degrees)
+    {
+        degrees %= 360f;
+        return degrees > 180f ? degrees - 360f : degrees < -180f ? degrees + 360f : degrees;
+    }
 
     /// <summary>The standard curves: the share of the way done at t, from 0 to 1.</summary>
     static float Ease(EaseType ease, float t)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -27,8 +28,8 @@ public class HazardTests : GameTest
         StagesUpDownScript stages = Make<StagesUpDownScript>();
         (stages.Up_Val, stages.Down_Val) = (3, -3);
         SeaSawLvl3 seaSaw = Make<SeaSawLvl3>();
-        AssertVisits(2.1f, () => stages.Steps[0].transform.localPosition, new Vector3(0.3f, 3, 0.9f));
-        AssertVisits(2.1f, () => stages.Steps[0].transform.localPosition, new Vector3(0.3f, -3, 0.9f));
+        Vector3 up = new Vector3(0.3f, 3, 0.9f), down = new Vector3(0.3f, -3, 0.9f);
+        AssertVisits(6.1f, () => stages.Steps[0].transform.localPosition, up, down, up);
         AssertVisits(6.5f, () => seaSaw.Steps[0].transform.localEulerAngles, new Vector3(80, 0, 0), new Vector3(100, 0, 0), new Vector3(80, 0, 0));
 
         Play();
@@ -50,13 +51,18 @@ public class HazardTests : GameTest
         PendulumMovement pendulum = Make<PendulumMovement>();
         (pendulum.rotateToX, pendulum.delatTime) = (40, 1);
         StartingGateAnimScript gate = Make<StartingGateAnimScript>();
+        LightPoleMoveScript lightPole = Make<LightPoleMoveScript>();
         AssertStillMoving(10f, 6f, Make<Rotate>(), Make<RotSphere>(), tire, Make<AxeBladeRotate>(), Make<StageAnimScript>(),
             Make<GlobeRotates>(), Make<RollingToFro>(), Make<RotToFroLvl22Script>(), Make<RotToFroLvl3Script>(),
             Make<RotateAxeToandFro>(), fro, Make<HammerRotateScript>(), Make<TwoSidesHammerHit>(), pendulum,
-            Make<LightPoleMoveScript>(), Make<SeaSawMove>());
+            lightPole, Make<SeaSawMove>());
         Assert.Equal((270, 265), (Near(gate.RightSide.transform.localEulerAngles.x), Near(gate.LeftSide.transform.localEulerAngles.x)));
 
         AssertVisits(9f, () => pendulum.transform.localEulerAngles, new Vector3(40, 0, 0), Vector3.zero, new Vector3(40, 0, 0));
+        // The pole turns out to z 180 and back through 90, never round through 270.
+        float[] poleTurns = Enumerable.Range(0, 180).Select(_ => { Engine.Step(); return Near(lightPole.Pole.transform.localEulerAngles.z); }).ToArray();
+        Assert.Subset(poleTurns.ToHashSet(), new HashSet<float> { 0f, 180f });
+        Assert.All(poleTurns, z => Assert.InRange(z, 0f, 180f));
     }
 
     [Fact]
