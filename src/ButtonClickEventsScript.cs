@@ -53,6 +53,7 @@ public class ButtonClickEventsScript : MonoBehaviour
     }
     public void ReplayBtn_Pressed()
     {
+        Time.timeScale = 1;
         GameManager.Instance.AllMayam();
         GameManager.Instance.CancelResumeForLife_M();
         // Reloads the gameplay scene by the same name the ball select screen loads.

@@ -116,6 +116,7 @@ public class GameSceneTests : GameTest
         Engine.Step();
         Assert.NotSame(camera, CameraController.Instance);
         Assert.False(Game.Pause_UI.activeSelf);
+        Assert.Equal(1f, Time.timeScale);
 
         Buttons.PauseBtn_Pressed();
         Buttons.HomeBtn_Pressed();
