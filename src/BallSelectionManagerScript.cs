@@ -199,15 +199,19 @@ public class BallSelectionManagerScript : MonoBehaviour {
                 Btn_Buy.gameObject.SetActive(true);
             }
         }
-        // These only switch the arrows on. Hiding them at the ends is left to the caller.
+        // Each arrow shows only where there is a ball to go to.
         if (PlayerNumber != 5)
         {
             Btn_Next.gameObject.SetActive(true);
         }
+        else
+            Btn_Next.gameObject.SetActive(false);
         if (PlayerNumber > 1)
         {
             Btn_Prev.gameObject.SetActive(true);
         }
+        else
+            Btn_Prev.gameObject.SetActive(false);
         SetBallDetails(PlayerNumber);
 
     }
@@ -350,7 +354,7 @@ public class BallSelectionManagerScript : MonoBehaviour {
         videosWatched1--;
         PlayerPrefs.SetInt(videosKey[1], videosWatched1);
         SetVideoCount();
-        Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey_five, 5));
+        Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey[1], 5));
         if (PlayerPrefs.GetInt(videosKey[1], 3) <= 0)
         {
             TempBall[PlayerNumber - 1] = '1';
@@ -371,7 +375,7 @@ public class BallSelectionManagerScript : MonoBehaviour {
         videosWatched1--;
         PlayerPrefs.SetInt(videosKey[2], videosWatched1);
         SetVideoCount();
-        Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey_seven, 7));
+        Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey[2], 7));
         if (PlayerPrefs.GetInt(videosKey[2], 7) <= 0)
         {
             TempBall[PlayerNumber - 1] = '1';

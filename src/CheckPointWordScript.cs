@@ -10,7 +10,7 @@ public class CheckPointWordScript : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        Default();
+        Point_Check.transform.localScale = Vector3.zero;
     }
 
     private void OnEnable()
