@@ -15,21 +15,17 @@ public class BoxesUpDownScript : MonoBehaviour
     /// </summary>
     void AfterStat1()
     {
-        float val = 0;
         for (int i = 0; i < Boxes.Length; i++)
         {
             iTween.MoveTo(Boxes[i].gameObject, iTween.Hash("z", -0.75f, "time", 0.5, "delay", this.lag, "islocal", true, "easetype", iTween.EaseType.spring));
-            val += 1;
         }
         Invoke("AfterStat2", 1.5f);
     }
     void AfterStat2()
     {
-        float val = 0;
         for (int i = 0; i < Boxes.Length; i++)
         {
             iTween.MoveTo(Boxes[i].gameObject, iTween.Hash("z", 0.5f, "time", 0.5, "delay", this.lag, "islocal", true, "easetype", iTween.EaseType.spring));
-            val += 1;
         }
         Invoke("AfterStat1", 1.5f);
     }

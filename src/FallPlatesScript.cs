@@ -17,11 +17,9 @@ public class FallPlatesScript : MonoBehaviour
 	/// </summary>
 	void OnTriggerEnter(Collider Colide)
 	{	
-		float val = 0;
 		for (int j=0; j<Floors.Length; j++)
 		{
 			Floors [j].gameObject.GetComponent<Rigidbody> ().isKinematic = false;
-			val += 1;
 		}
 	}
 }
