@@ -12,23 +12,19 @@ public class MoveThreadPlates : MonoBehaviour {
 
     void AfterStat1()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {
             // The delay is (2 + 2i) / 5 as a float: 0.4, 0.8 and 1.2 s. The rocks travel between
             // local x -62 and -70.
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -62, "time", 2.5f, "delay", (i + (2 + iNew)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -62, "time", 2.5f, "delay", (2 + 2 * i) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 2.5f);
     }
     void AfterStat2()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -70, "time", 2.5f, "delay", (i + (2 + iNew)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -70, "time", 2.5f, "delay", (2 + 2 * i) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 2.5f);
     }

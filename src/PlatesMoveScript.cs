@@ -12,24 +12,19 @@ public class PlatesMoveScript : MonoBehaviour {
 
     void AfterStat1()
     {
-        float iNew = 0;
         for (int i = 0; i < Steps.Length; i++)
         {
-            // iNew tracks i, so the delay is 1 + 2i: 1, 3 and 5 s. The plates move to local x
-            // ±0.4.
-            iTween.MoveTo(Steps[i].gameObject, iTween.Hash("x", -0.4, "time", 2.5f, "delay", 1 + (i + iNew), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            // The delay is 1 + 2i: 1, 3 and 5 s. The plates move to local x ±0.4.
+            iTween.MoveTo(Steps[i].gameObject, iTween.Hash("x", -0.4, "time", 2.5f, "delay", 1 + 2 * i, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         // The next phase follows a fixed 2.5 s timer, independent of the per-plate delays.
         Invoke("AfterStat2", 2.5f);
     }
     void AfterStat2()
     {
-        float iNew = 0;
         for (int i = 0; i < Steps.Length; i++)
         {
-            iTween.MoveTo(Steps[i].gameObject, iTween.Hash("x", 0.4, "time", 2.5f, "delay", 1 + (i + iNew), "islocal", true, "easetype", iTween.EaseType.easeInSine));            
-            iNew = iNew + 1;
+            iTween.MoveTo(Steps[i].gameObject, iTween.Hash("x", 0.4, "time", 2.5f, "delay", 1 + 2 * i, "islocal", true, "easetype", iTween.EaseType.easeInSine));            
         }
         Invoke("AfterStat1", 2.5f);
     }

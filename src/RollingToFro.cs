@@ -19,13 +19,11 @@ public class RollingToFro : MonoBehaviour
 		// The repeat interval is the frame time read at this call.
 		InvokeRepeating("RotateWheelsLeft", spawnTime, Time.deltaTime);
 		CancelInvoke("RotateWheelsRight");
-		float val=0;
 		for (int i = 0; i < Spheres.Length; i++) 
 		{
 			
-			// val equals i, so delay is 6 + 2i: 6 s, 8 s, 10 s.
-			iTween.MoveTo (Spheres [i].gameObject, iTween.Hash ("x", 1.5, "time", 3, "delay",1+(i+(5+val)),  "easetype", iTween.EaseType.easeInSine));
-			val+=1;
+			// The delay is 6 + 2i: 6 s, 8 s, 10 s.
+			iTween.MoveTo (Spheres [i].gameObject, iTween.Hash ("x", 1.5, "time", 3, "delay",6 + 2 * i,  "easetype", iTween.EaseType.easeInSine));
 		}
 		Invoke ("AfterStat2", 3.1f);
 	}
@@ -33,11 +31,9 @@ public class RollingToFro : MonoBehaviour
 	{
 		InvokeRepeating("RotateWheelsRight", spawnTime, Time.deltaTime);
 		CancelInvoke ("RotateWheelsLeft");
-		float val=0;
 		for(int i = 0; i < Spheres.Length; i++) 
 		{
-			iTween.MoveTo (Spheres [i].gameObject, iTween.Hash ("x", -1.5, "time", 3, "delay",1+(i+(5+val)), "easetype", iTween.EaseType.easeInSine));
-			val+=1;
+			iTween.MoveTo (Spheres [i].gameObject, iTween.Hash ("x", -1.5, "time", 3, "delay",6 + 2 * i, "easetype", iTween.EaseType.easeInSine));
 		}
 		Invoke ("AfterStat1", 3.1f);
 	}

@@ -25,13 +25,10 @@ public class RotToFroLvl22Script : MonoBehaviour
         // this moment.
         InvokeRepeating("RotateWheelsLeft", spawnTime, Time.deltaTime);
         CancelInvoke("RotateWheelsRight");
-        float _tmp = 0;
         for (int a = 0; a < Spheres.Length; a++)
         {
-            // The delay is 6 + 2a seconds, because _tmp always equals a. Sphere 0 waits 6s and
-            // sphere 2 waits 10s.
-            iTween.MoveTo(Spheres[a].gameObject, iTween.Hash("z", -22f, "time", 3f, "delay", 1 + a + (5 + _tmp), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+            // The delay is 6 + 2a seconds: sphere 0 waits 6s and sphere 2 waits 10s.
+            iTween.MoveTo(Spheres[a].gameObject, iTween.Hash("z", -22f, "time", 3f, "delay", 6 + 2 * a, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 3.1f);
     }
@@ -40,11 +37,9 @@ public class RotToFroLvl22Script : MonoBehaviour
     {
         InvokeRepeating("RotateWheelsRight", spawnTime, Time.deltaTime);
         CancelInvoke("RotateWheelsLeft");
-        float _tmp = 0;
         for (int a = 0; a < Spheres.Length; a++)
         {
-            iTween.MoveTo(Spheres[a].gameObject, iTween.Hash("z", -8, "time", 3f, "delay", 1 + a + (5 + _tmp), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+            iTween.MoveTo(Spheres[a].gameObject, iTween.Hash("z", -8, "time", 3f, "delay", 6 + 2 * a, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 3.1f);
     }

@@ -15,12 +15,10 @@ public class RotateAxeToandFro : MonoBehaviour {
         // the repeat rate is the frame time at this call.
         InvokeRepeating("RotateWheelsLeft", spawnTime, Time.deltaTime);
         CancelInvoke("RotateWheelsRight");
-        float iNew = 0;
         for (int i = 0; i < Spheres.Length; i++)
         {            
-            // iNew equals i, so the delay is 6 + 2i: 6, 8 and 10 s for three spheres.
-            iTween.MoveTo(Spheres[i].gameObject, iTween.Hash("x", 1.5, "time", 3f, "delay", 1 + i + (5+iNew), "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            // The delay is 6 + 2i: 6, 8 and 10 s for three spheres.
+            iTween.MoveTo(Spheres[i].gameObject, iTween.Hash("x", 1.5, "time", 3f, "delay", 6 + 2 * i, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 3.1f);
     }
@@ -29,11 +27,9 @@ public class RotateAxeToandFro : MonoBehaviour {
     {	
 		InvokeRepeating("RotateWheelsRight", spawnTime, Time.deltaTime);
         CancelInvoke("RotateWheelsLeft");
-        float iNew = 0;
         for (int i = 0; i < Spheres.Length; i++)
         {            
-            iTween.MoveTo(Spheres[i].gameObject, iTween.Hash("x", -1.5, "time", 3f, "delay", 1 + i + (5 + iNew), "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Spheres[i].gameObject, iTween.Hash("x", -1.5, "time", 3f, "delay", 6 + 2 * i, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 3.1f);
     }

@@ -35,13 +35,11 @@ public class RotateToFro_LevelFive : MonoBehaviour
         // phase. Its first call comes after spawnTime seconds.
         InvokeRepeating("RotateWheelsRight", spawnTime, Time.deltaTime);
         CancelInvoke("RotateWheelsLeft");
-        float _tmp = 0;
         for (int a = 0; a < Spheres.Length; a++)
         {
-            // The delay is 6 + 2a seconds, because _tmp always equals a. Sphere 1 waits 8s.
+            // The delay is 6 + 2a seconds: sphere 1 waits 8s.
             iTween.MoveTo(Spheres[a].gameObject, iTween.Hash("x", MovetoX1, "y", MovetoY1, "z", MovetoZ1,
-                "time", 3f, "delay", 1 + a + (5 + _tmp), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+                "time", 3f, "delay", 6 + 2 * a, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 3.1f);
     }
@@ -49,12 +47,10 @@ public class RotateToFro_LevelFive : MonoBehaviour
     {
         InvokeRepeating("RotateWheelsLeft", spawnTime, Time.deltaTime);
         CancelInvoke("RotateWheelsRight");
-        float _tmp = 0;
         for (int a = 0; a < Spheres.Length; a++)
         {
             iTween.MoveTo(Spheres[a].gameObject, iTween.Hash("x", MovetoX2, "y", MovetoY2, "z", MovetoZ2,
-                "time", 3f, "delay", 1 + a + (5 + _tmp), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+                "time", 3f, "delay", 6 + 2 * a, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 3.1f);
     }

@@ -15,23 +15,19 @@ public class SeaSawMove : MonoBehaviour
     /// </summary>
     void AfterStat1()
     {
-        float _tmp = 0;
         for (int a = 0; a < Plates.Length; a++)
         {
             // The delay is 6 + 2a seconds. Plate 0 waits 6s and plate 3 waits 12s.
-            iTween.RotateTo(Plates[a].gameObject, iTween.Hash("x", 80f, "time", 2f, "delay", 1 + a + (5 + _tmp), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+            iTween.RotateTo(Plates[a].gameObject, iTween.Hash("x", 80f, "time", 2f, "delay", 6 + 2 * a, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 2f);
     }
 
     void AfterStat2()
     {
-        float _tmp = 0;
         for (int a = 0; a < Plates.Length; a++)
         {
-            iTween.RotateTo(Plates[a].gameObject, iTween.Hash("x", 100f, "time", 2f, "delay", 1 + a + (5 + _tmp), "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+            iTween.RotateTo(Plates[a].gameObject, iTween.Hash("x", 100f, "time", 2f, "delay", 6 + 2 * a, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 2f);
     }

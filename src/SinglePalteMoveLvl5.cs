@@ -16,13 +16,10 @@ public class SinglePalteMoveLvl5 : MonoBehaviour {
         // Steps[0] shuttles on local z between 15.4 and 25.4 every 2.5 s.
         iTween.MoveTo(Steps[0], iTween.Hash("z", 15.4f, "time", 2.5f, "delay", 0, "islocal", true, "easetype", iTween.EaseType.easeInOutSine));
 
-        float iNew = 0;
         for (int i = 0; i < WaterSteps.Length; i++)
         {
-            // iNew tracks i, so the delay is 6 + 2i: 6, 8 and 10 s. The water steps sway to ±0.75
-            // on local x.
-            iTween.MoveTo(WaterSteps[i].gameObject, iTween.Hash("x", -0.75, "time", 2.5f, "delay", 1 + (i + (5 + iNew)), "islocal", true, "easetype", iTween.EaseType.easeInSine));            
-            iNew = iNew + 1;
+            // The delay is 6 + 2i: 6, 8 and 10 s. The water steps sway to ±0.75 on local x.
+            iTween.MoveTo(WaterSteps[i].gameObject, iTween.Hash("x", -0.75, "time", 2.5f, "delay", 6 + 2 * i, "islocal", true, "easetype", iTween.EaseType.easeInSine));            
         }
 
         Invoke("AfterStat2", 2.5f);
@@ -31,11 +28,9 @@ public class SinglePalteMoveLvl5 : MonoBehaviour {
     {
         iTween.MoveTo(Steps[0], iTween.Hash("z", 25.4f, "time", 2.5f, "delay", 0, "islocal", true, "easetype", iTween.EaseType.easeInOutSine));
 
-        float iNew = 0;
         for (int i = 0; i < WaterSteps.Length; i++)
         {
-            iTween.MoveTo(WaterSteps[i].gameObject, iTween.Hash("x", 0.75, "time", 2.5f, "delay", 1 + (i + (5 + iNew)), "islocal", true, "easetype", iTween.EaseType.easeInSine));            
-            iNew = iNew + 1;
+            iTween.MoveTo(WaterSteps[i].gameObject, iTween.Hash("x", 0.75, "time", 2.5f, "delay", 6 + 2 * i, "islocal", true, "easetype", iTween.EaseType.easeInSine));            
         }
 
         Invoke("AfterStat1", 2.5f);

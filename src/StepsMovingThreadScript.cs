@@ -11,24 +11,19 @@ public class StepsMovingThreadScript : MonoBehaviour {
     
     void AfterStat1()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {            
-            // iNew is a float, so the /5 stays fractional: a delay of (2 + 2i) / 5 gives 0.4, 0.8
-            // and 1.2 s.
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 72, "time", 2.5f, "delay", (i + (2+iNew)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            // The delay is (2 + 2i) / 5 as a float: 0.4, 0.8 and 1.2 s.
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 72, "time", 2.5f, "delay", (2 + 2 * i) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         // Phases switch every 2.5 s on a timer, not on tween completion.
         Invoke("AfterStat2", 2.5f);
     }
     void AfterStat2()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 27, "time", 2.5f, "delay", (i + (2 + iNew)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 27, "time", 2.5f, "delay", (2 + 2 * i) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 2.5f);
     }

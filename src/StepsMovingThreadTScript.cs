@@ -18,24 +18,19 @@ public class StepsMovingThreadTScript : MonoBehaviour
     /// </summary>
     void AfterStat1()
     {
-        float _tmp = 0;
         for (int a = 0; a < Rocks.Length; a++)
         {
-            // _tmp is a float, so the delay is (2 + 2a) / 5 without truncation. Rock 0 waits 0.4s
-            // and rock 3 waits 1.6s.
-            iTween.MoveTo(Rocks[a].gameObject, iTween.Hash("x", -285, "time", 2.5f, "delay", (a + (2 + _tmp)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+            // The delay is (2 + 2a) / 5 as a float: rock 0 waits 0.4s and rock 3 waits 1.6s.
+            iTween.MoveTo(Rocks[a].gameObject, iTween.Hash("x", -285, "time", 2.5f, "delay", (2 + 2 * a) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 2.5f);
     }
 
     void AfterStat2()
     {
-        float _tmp = 0;
         for (int a = 0; a < Rocks.Length; a++)
         {
-            iTween.MoveTo(Rocks[a].gameObject, iTween.Hash("x", -338, "time", 2.5f, "delay", (a + (2 + _tmp)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            _tmp++;
+            iTween.MoveTo(Rocks[a].gameObject, iTween.Hash("x", -338, "time", 2.5f, "delay", (2 + 2 * a) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 2.5f);
     }

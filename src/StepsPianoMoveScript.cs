@@ -11,23 +11,19 @@ public class StepsPianoMoveScript : MonoBehaviour {
 
     void AfterStat1()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {
             // The delay is 2i / 5 as a float: 0, 0.4 and 0.8 s, so the keys move in sequence. The
             // two targets are -0.6 and 0.90.
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -0.6, "time", 2.5f, "delay", (i + iNew) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -0.6, "time", 2.5f, "delay", 2 * i / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 2.5f);
     }
     void AfterStat2()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 0.90, "time", 2.5f, "delay", (i + iNew)/5, "islocal", true, "easetype", iTween.EaseType.easeInSine));            
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 0.90, "time", 2.5f, "delay", 2 * i / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));            
         }
         Invoke("AfterStat1", 2.5f);
     }

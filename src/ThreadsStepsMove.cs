@@ -10,23 +10,19 @@ public class ThreadsStepsMove : MonoBehaviour {
 
     void AfterStat1()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {
             // The delay is (2 + 2i) / 5 as a float: 0.4, 0.8 and 1.2 s. Each 3 s move goes to
             // local x ±0.77.
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -0.77, "time", 3f, "delay", (i + (2 + iNew)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", -0.77, "time", 3f, "delay", (2 + 2 * i) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat2", 3f);
     }    
     void AfterStat2()
     {
-        float iNew = 0;
         for (int i = 0; i < Rocks.Length; i++)
         {            
-            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 0.77, "time", 3f, "delay", (i + (2+iNew)) / 5, "islocal", true, "easetype", iTween.EaseType.easeInSine));
-            iNew = iNew + 1;
+            iTween.MoveTo(Rocks[i].gameObject, iTween.Hash("x", 0.77, "time", 3f, "delay", (2 + 2 * i) / 5f, "islocal", true, "easetype", iTween.EaseType.easeInSine));
         }
         Invoke("AfterStat1", 3f);
     }
