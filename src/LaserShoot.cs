@@ -15,13 +15,13 @@ public class LaserShoot : MonoBehaviour
     /// </summary>
     void Shoot1()
     {
-        GameObject bullet =  Instantiate(m_shotPrefab, m_muzzle.position, m_muzzle.rotation) as GameObject;
+        GameObject bullet =  Instantiate(m_shotPrefab, m_muzzle.position, m_muzzle.rotation);
         Destroy(bullet, 3f);
         Invoke("Shoot2", 1f);
     }
      void Shoot2()
     {
-        GameObject bullet = Instantiate(m_shotPrefab, m_muzzle.position, m_muzzle.rotation) as GameObject;
+        GameObject bullet = Instantiate(m_shotPrefab, m_muzzle.position, m_muzzle.rotation);
         Destroy(bullet, 3f);
         Invoke("Shoot1", 1f);
     }

@@ -106,10 +106,10 @@ public class LevelSelectionManagerScript : MonoBehaviour
 		
 		// Fraction of the bar for the highest unlocked level, e.g. 6 unlocked of 15 gives 5/15 ≈
 		// 0.33; a single unlocked level gives 0.
-		float val = (float)((float)(UnlockedLvlNumbr - 1) / (float) TOTAL_LEVELS);
+		float val = (float)(UnlockedLvlNumbr - 1) / TOTAL_LEVELS;
 		// Animates from the top each time; iTween calls UpdateScrollVal by name, so renaming it
 		// stops the scroll.
-		iTween.ValueTo(gameObject, iTween.Hash("from", (float)(0), "to", val, "onupdate", "UpdateScrollVal"));
+		iTween.ValueTo(gameObject, iTween.Hash("from", 0f, "to", val, "onupdate", "UpdateScrollVal"));
 	}
 	#endregion
 }
