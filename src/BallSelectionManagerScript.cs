@@ -261,9 +261,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
     {
         // Order matters: video labels refresh first, then the Buy price text.
         SetVideoCount();
-        SetVideoCount1();
+        SetBuyPrice();
     }
-    private void SetVideoCount1()
+    private void SetBuyPrice()
     {
         if (PlayerNumber == 2)
         {
@@ -329,9 +329,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
     public string watchSuccessSecBall()
     {
         // A missing key falls back to the full count (3 here). Each call removes one video.
-        int videosWatched1 = PlayerPrefs.GetInt(videosKey[0], 3);
-        videosWatched1--;
-        PlayerPrefs.SetInt(videosKey[0], videosWatched1);
+        int videosLeft = PlayerPrefs.GetInt(videosKey[0], 3);
+        videosLeft--;
+        PlayerPrefs.SetInt(videosKey[0], videosLeft);
         SetVideoCount();
         if (PlayerPrefs.GetInt(videosKey[0], 3) <= 0)
         {
@@ -350,9 +350,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
     public string watchSuccessThirdBall()
     {
         Debug.Log("watchSuccessThirdBall::");
-        int videosWatched1 = PlayerPrefs.GetInt(videosKey[1], 5);
-        videosWatched1--;
-        PlayerPrefs.SetInt(videosKey[1], videosWatched1);
+        int videosLeft = PlayerPrefs.GetInt(videosKey[1], 5);
+        videosLeft--;
+        PlayerPrefs.SetInt(videosKey[1], videosLeft);
         SetVideoCount();
         Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey[1], 5));
         if (PlayerPrefs.GetInt(videosKey[1], 3) <= 0)
@@ -371,9 +371,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
     public string watchSuccessFourthBall()
     {
         Debug.Log("watchSuccessFourthBall::");
-        int videosWatched1 = PlayerPrefs.GetInt(videosKey[2], 7);
-        videosWatched1--;
-        PlayerPrefs.SetInt(videosKey[2], videosWatched1);
+        int videosLeft = PlayerPrefs.GetInt(videosKey[2], 7);
+        videosLeft--;
+        PlayerPrefs.SetInt(videosKey[2], videosLeft);
         SetVideoCount();
         Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey[2], 7));
         if (PlayerPrefs.GetInt(videosKey[2], 7) <= 0)
@@ -392,9 +392,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
     public string watchSuccessFifthBall()
     {
         Debug.Log("watchSuccessFifthBall::");
-        int videosWatched1 = PlayerPrefs.GetInt(videosKey[3], 10);
-        videosWatched1--;
-        PlayerPrefs.SetInt(videosKey[3], videosWatched1);
+        int videosLeft = PlayerPrefs.GetInt(videosKey[3], 10);
+        videosLeft--;
+        PlayerPrefs.SetInt(videosKey[3], videosLeft);
         SetVideoCount();
         Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey[3], 10));
         if (PlayerPrefs.GetInt(videosKey[3], 10) <= 0)
@@ -405,9 +405,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
         }
         return "" + PlayerPrefs.GetInt(videosKey[3], 10) + "";
     }
-    public void Balls_Mat_Enable(int myMat)
+    public void Balls_Mat_Enable(int matIndex)
     {
-        my_playerBall.GetComponent<Renderer>().material = mat_Ball[myMat];
+        my_playerBall.GetComponent<Renderer>().material = mat_Ball[matIndex];
     }
     public void ChangeBallTexs()
     {
@@ -470,9 +470,9 @@ public class BallSelectionManagerScript : MonoBehaviour {
         print("PlayerCount  :" + (PlayerNumber - 2));
 
         // Valid only for PlayerNumber 2..5. Ball 1 gives index -1.
-        int videosWatched1 = PlayerPrefs.GetInt(videosKey[PlayerNumber - 2]);
-        videosWatched1--;
-        PlayerPrefs.SetInt(videosKey[PlayerNumber - 2], videosWatched1);
+        int videosLeft = PlayerPrefs.GetInt(videosKey[PlayerNumber - 2]);
+        videosLeft--;
+        PlayerPrefs.SetInt(videosKey[PlayerNumber - 2], videosLeft);
         SetVideoCount();
         Debug.Log("Videos To watch:: " + PlayerPrefs.GetInt(videosKey[PlayerNumber - 2]));
         if (PlayerPrefs.GetInt(videosKey[PlayerNumber - 2]) <= 0)
