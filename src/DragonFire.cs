@@ -7,14 +7,14 @@ public class DragonFire : MonoBehaviour
     public GameObject Fire_Cold;
     public ParticleSystem _Fire;
     IEnumerator MyDelayedMethod;
-    Collider Colliderr;
+    Collider FireCollider;
     // Start is called before the first frame update
     void Start()
     {
 
         // Fire_Cold must carry a BoxCollider.
-        Colliderr = Fire_Cold.GetComponent<BoxCollider>();
-        Colliderr.enabled = false;
+        FireCollider = Fire_Cold.GetComponent<BoxCollider>();
+        FireCollider.enabled = false;
         _Fire.Stop();
         StartCoroutine(FireExhaust(5));
     }
@@ -25,7 +25,7 @@ public class DragonFire : MonoBehaviour
     IEnumerator FireExhaust(int _sec)
     {
         yield return new WaitForSeconds(3f);
-        Colliderr.enabled = false;
+        FireCollider.enabled = false;
         _Fire.Stop();
         yield return new WaitForSeconds(3f);
         _Fire.Play();
@@ -36,6 +36,6 @@ public class DragonFire : MonoBehaviour
 
     void ShowCold()
     {
-        Colliderr.enabled = true;
+        FireCollider.enabled = true;
     }
 }
