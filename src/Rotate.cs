@@ -3,9 +3,9 @@ using UnityEngine;
 public class Rotate : MonoBehaviour
 {
     Vector3 angle;
-    public myEnum _myAxis;
+    public Axis _myAxis;
 
-    public enum myEnum
+    public enum Axis
     {
         x,
         y,
@@ -24,14 +24,14 @@ public class Rotate : MonoBehaviour
     void Update()
     {
         // Speed is in degrees per second about the local axis. At 100, one full turn takes 3.6s.
-        if (_myAxis == myEnum.x)
+        if (_myAxis == Axis.x)
         {
             transform.Rotate(Vector3.right * speed * Time.deltaTime);
-        } else  if (_myAxis == myEnum.y)
+        } else  if (_myAxis == Axis.y)
         {
             transform.Rotate(Vector3.up * speed * Time.deltaTime);
         }
-        else if (_myAxis == myEnum.z)
+        else if (_myAxis == Axis.z)
         {
             transform.Rotate(Vector3.forward * speed * Time.deltaTime);
         }
