@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class TypeCasting : MonoBehaviour
 {
-    public static TypeCasting myScript;
+    public static TypeCasting Instance;
     private void Awake()
     {
-        myScript = this;
+        Instance = this;
     }
 
 
@@ -15,10 +15,10 @@ public class TypeCasting : MonoBehaviour
         return (c - 48);
     }
 
-    public static char IntToChar(int _int, int _index)
+    public static char IntToChar(int number, int index)
     {
-        string _string = _int.ToString();
+        string digits = number.ToString();
         // For example, IntToChar(305, 1) gives '0'.
-        return _string[_index];
+        return digits[index];
     }
 }
