@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 10-15: the game scene, as the example builds it.</summary>
+/// <summary>The game scene, as the example builds it.</summary>
 public class GameSceneTests : GameTest
 {
     static GameManager Game => GameManager.Instance;
@@ -12,7 +12,7 @@ public class GameSceneTests : GameTest
     static float BallZ => Scenes.Ball.transform.position.z;
 
     [Fact]
-    public void Job10_LevelStart_ResetsTheLevel_AndPutsTheBallAtTheReachedCheckpoint()
+    public void LevelStart_ResetsTheLevel_AndPutsTheBallAtTheReachedCheckpoint()
     {
         GameManager.LEVELCOINS = GameManager.TOTALSCORE = PlayerController.StarsCount = 9;
         GameManager.AllKeysCollected = StaticVariables.Is_LevelComplete = true;
@@ -33,7 +33,7 @@ public class GameSceneTests : GameTest
     }
 
     [Fact]
-    public void Job11_Pickups_CountCoinsStarsAndKeys_AndACheckpointPopsItsWord()
+    public void Pickups_CountCoinsStarsAndKeys_AndACheckpointPopsItsWord()
     {
         Play();
         GameObject secondKey = Object.Instantiate(Scenes.KeyPickup);
@@ -60,7 +60,7 @@ public class GameSceneTests : GameTest
     }
 
     [Fact]
-    public void Job12_Gates_OpenAtStart_CloseWithoutAllKeys_OpenForGoodWithThem()
+    public void Gates_OpenAtStart_CloseWithoutAllKeys_OpenForGoodWithThem()
     {
         Play();
         MonoBehaviour[] gates = { Make<GateLevelTwoScript>(), Make<GateLevelThreeScript>(), Make<GateLevelFour>(), Make<GateLevelFive>(),
@@ -90,7 +90,7 @@ public class GameSceneTests : GameTest
     static float Door(MonoBehaviour gate) => Near(Targets(gate).Single().transform.localPosition.y);
 
     [Fact]
-    public void Job13_PauseResumeHomeReplay_AndTheCameraButton()
+    public void PauseResumeHomeReplay_AndTheCameraButton()
     {
         Play();
         Buttons.PauseBtn_Pressed();
@@ -128,7 +128,7 @@ public class GameSceneTests : GameTest
     }
 
     [Fact]
-    public void Job14_LevelComplete_PaysRecordsAndUnlocks_DoubleRewardOnce_NextToTheLevelList()
+    public void LevelComplete_PaysRecordsAndUnlocks_DoubleRewardOnce_NextToTheLevelList()
     {
         PlayerPrefs.SetInt("CoinsHave", 100);
         Play();
@@ -171,7 +171,7 @@ public class GameSceneTests : GameTest
     }
 
     [Fact]
-    public void Job15_Death_AtACheckpointOffersContinue_ElseTheFailPage()
+    public void Death_AtACheckpointOffersContinue_ElseTheFailPage()
     {
         Play(level: 4);
         Scenes.Enter(Scenes.DeadZone);

@@ -3,11 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 16-20: the level's movers, spinners, traps and effects, each placed as a scene would.</summary>
+/// <summary>The level's movers, spinners, traps and effects, each placed as a scene would.</summary>
 public class HazardTests : GameTest
 {
     [Fact]
-    public void Job16_TimedMovers_GoToAndFroWithoutEnd()
+    public void TimedMovers_GoToAndFroWithoutEnd()
     {
         AssertStillMoving(12f, 4f, Make<MeveStep>(), Make<MovePlateTenScript>(), Make<MoveSinglePlateScript>(), Make<MoveThreadPlates>(),
             Make<PlatesMoveScript>(), Make<PlatesMoveWithBoxesScript>(), Make<SinglePalteMoveLvl5>(), Make<SinglePlateToFroLvl2>(),
@@ -16,7 +16,7 @@ public class HazardTests : GameTest
     }
 
     [Fact]
-    public void Job17_ChainedMovers_EachLegStartsTheNext()
+    public void ChainedMovers_EachLegStartsTheNext()
     {
         MoveToandFro pole = Make<MoveToandFro>();
         (pole.x1, pole.y1, pole.z1, pole.x2, pole.y2, pole.z2) = (1, 2, 3, 4, 5, 6);
@@ -42,7 +42,7 @@ public class HazardTests : GameTest
     }
 
     [Fact]
-    public void Job18_SpinnersAndSwingers_TurnWithoutEnd_AndTheStartingGateOpensOnce()
+    public void SpinnersAndSwingers_TurnWithoutEnd_AndTheStartingGateOpensOnce()
     {
         TireRevolveScript tire = Make<TireRevolveScript>();
         tire._y = 2;
@@ -66,7 +66,7 @@ public class HazardTests : GameTest
     }
 
     [Fact]
-    public void Job19_PlayerTriggeredTraps_WaitForTheBall()
+    public void PlayerTriggeredTraps_WaitForTheBall()
     {
         Play();
         BallMoveTriggerScript rollingBall = Make<BallMoveTriggerScript>();
@@ -105,7 +105,7 @@ public class HazardTests : GameTest
     }
 
     [Fact]
-    public void Job20_Effects_AsteroidsDragonFireLaserAndScrollingTexture()
+    public void Effects_AsteroidsDragonFireLaserAndScrollingTexture()
     {
         AsteroidMovement asteroids = Make<AsteroidMovement>();
         asteroids.astrdsRight[0].transform.localPosition = new Vector3(-99.995f, 4, 5);

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1-9: the menu scene, as the example builds it.</summary>
+/// <summary>The menu scene, as the example builds it.</summary>
 public class MenuTests : GameTest
 {
     static MenuManagerScript Menu => MenuManagerScript.Instance;
@@ -21,7 +21,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job01_Play_ShowsTheLevelList_AndOpensThereBackFromALevel()
+    public void Play_ShowsTheLevelList_AndOpensThereBackFromALevel()
     {
         PlayerPrefs.SetInt("CoinsHave", 250);
         Load("MainMenu");
@@ -38,7 +38,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job02_LevelList_LabelsAndLocksEachLevel_AndScrollsToTheHighestUnlocked()
+    public void LevelList_LabelsAndLocksEachLevel_AndScrollsToTheHighestUnlocked()
     {
         Load("MainMenu");
         Assert.Equal(1, PlayerPrefs.GetInt(StaticVariables.prefs_Lvls));
@@ -60,7 +60,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job03_PickingALevel_OpensBallSelect_ButNotForALockedOne()
+    public void PickingALevel_OpensBallSelect_ButNotForALockedOne()
     {
         Load("MainMenu");
         Levels.GotoCarSelection(5);
@@ -80,7 +80,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job04_BallBrowsing_ShowsEachBallsState_AndStopsAtTheEnds()
+    public void BallBrowsing_ShowsEachBallsState_AndStopsAtTheEnds()
     {
         Load("MainMenu");
         Menu.BallSelect_Come();
@@ -107,7 +107,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job05_BuyingABall_ChargesThePriceShown_OrOpensTheShop()
+    public void BuyingABall_ChargesThePriceShown_OrOpensTheShop()
     {
         PlayerPrefs.SetInt("CoinsHave", 2500);
         Load("MainMenu");
@@ -128,7 +128,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job06_UnlockingByVideos_CountsDownEachBall_AndOwnsItAtZero()
+    public void UnlockingByVideos_CountsDownEachBall_AndOwnsItAtZero()
     {
         Load("MainMenu");
         Assert.Equal(new[] { 3, 5, 7, 10 }, Balls.Text_UpgradeVideoCount.Select(t => int.Parse(t.text.Split(' ')[1])));
@@ -144,7 +144,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job07_PlayWithTheChosenBall_StartsThatLevelFromItsBeginning()
+    public void PlayWithTheChosenBall_StartsThatLevelFromItsBeginning()
     {
         PlayerPrefs.SetInt(StaticVariables.prefs_Lvls, 2);
         PlayerPrefs.SetString(StaticVariables.TotalUnlocked_Balls, "10100");
@@ -167,7 +167,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job08_FacebookCoins_AndTheShareButton()
+    public void FacebookCoins_AndTheShareButton()
     {
         PlayerPrefs.SetInt("CoinsHave", 30);
         Load("MainMenu");
@@ -180,7 +180,7 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void Job09_MenuExtras_EachButtonDoesItsPart()
+    public void MenuExtras_EachButtonDoesItsPart()
     {
         Load("MainMenu");
         Buttons.Btn_Sound();
